@@ -1,5 +1,4 @@
 using LorsaRix.Common;
-using LorsaRix.Common.GuiException;
 using LorsaRix.Licensing;
 using LorsaRix_Common_WPF;
 using System;

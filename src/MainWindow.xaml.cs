@@ -55,6 +55,8 @@ namespace WPF
             }
 
             SizeChanged += viewModel.MainWindow_SizeChanged;
+            // The check-in pages are written where the web server's handlers read them.
+            CommonFuncs.InitWebServerPath();
             WebServerViewModel webServerViewModel = new WebServerViewModel();
         }
 

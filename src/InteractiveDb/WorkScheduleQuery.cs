@@ -59,7 +59,7 @@ namespace WPF.InteractiveDb
 
         public int Delete(int _employeeID, int _weekDay, int _shift)
         {
-            string _sql = string.Format("delete from work_schedule where EmployeeID = {0} and Weekday = {1} and Shift = {2};",
+            string _sql = string.Format("delete from work_schedule where EmployeeID = {0} and DayOfWeek = {1} and Shift = {2};",
                                         _employeeID, _weekDay, _shift);
             return App.ConnectDB.ExecuteNonQuery(_sql);
         }
@@ -72,10 +72,10 @@ namespace WPF.InteractiveDb
 
         public bool IsExist(int _employeeID, int _weekDay, int _shift)
         {
-            string _sql = string.Format("select count(EmployeeID) from work_schedule where EmployeeID = {0} and Weekday = {1} and Shift = {2};",
+            string _sql = string.Format("select count(EmployeeID) from work_schedule where EmployeeID = {0} and DayOfWeek = {1} and Shift = {2};",
                                         _employeeID, _weekDay, _shift);
             string _count = App.ConnectDB.GetOnlyOne(_sql);
-            if (!string.IsNullOrEmpty(_count))
+            if (Convert.ToInt32(_count) > 0)
                 return true;
             else
                 return false;

@@ -1,4 +1,3 @@
-using LorsaRix.Common_WPF;
 using System;
 using System.Diagnostics;
 using System.IO;
