@@ -42,7 +42,7 @@ namespace WPF.ViewModel
                         // This reads StaticObj when run, not the properties above, so setting
                         // EmailSupport or SiteName never changes the target.
                         string target = _uid != "email" ? (StaticObj.SiteName ?? "") : "mailto: " + StaticObj.EmailSupport;
-                        System.Diagnostics.Process.Start(target);
+                        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(target) { UseShellExecute = true });
                     });
                 }
                 return _sendUsCmd;
