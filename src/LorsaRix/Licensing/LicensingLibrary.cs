@@ -11,13 +11,13 @@ namespace LorsaRix.Licensing
     /// </summary>
     class LicensingLibrary
     {
-        private readonly string _productKey;
-        private readonly string _userName;
+        private readonly string _ProductKey;
+        private readonly string _UserName;
 
         public LicensingLibrary(string _productKey, string _productName, string _webSite, string _userName, string _license)
         {
-            this._productKey = _productKey;
-            this._userName = _userName;
+            _ProductKey = _productKey;
+            _UserName = _userName;
             License = _license;
         }
 
@@ -35,9 +35,9 @@ namespace LorsaRix.Licensing
         /// </summary>
         public bool CheckLicense()
         {
-            LicensedUser = !string.IsNullOrEmpty(License) && LicenseServer.Activate(_userName, License);
+            LicensedUser = !string.IsNullOrEmpty(License) && LicenseServer.Activate(_UserName, License);
 
-            string recordPath = Util.GetCurrentDirectory() + _productKey + ".lic";
+            string recordPath = Util.GetCurrentDirectory() + _ProductKey + ".lic";
             if (!File.Exists(recordPath))
                 File.WriteAllText(recordPath, DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             DateTime firstStart = Util.cDate(File.ReadAllText(recordPath).Trim());

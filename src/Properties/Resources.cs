@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Resources;
 
 namespace WPF.Properties
@@ -10,7 +9,7 @@ namespace WPF.Properties
     {
         private static ResourceManager _resourceManager;
 
-        internal static ResourceManager ResourceManager
+        private static ResourceManager ResourceManager
         {
             get
             {
@@ -20,14 +19,12 @@ namespace WPF.Properties
             }
         }
 
-        internal static CultureInfo Culture { get; set; }
-
         /// <summary>
         /// The check-in and check-out page (Resources/check_in_out.html).
         /// </summary>
         internal static string check_in_out
         {
-            get { return ResourceManager.GetString("check_in_out", Culture); }
+            get { return ResourceManager.GetString("check_in_out"); }
         }
 
         /// <summary>
@@ -35,7 +32,7 @@ namespace WPF.Properties
         /// </summary>
         internal static string result
         {
-            get { return ResourceManager.GetString("result", Culture); }
+            get { return ResourceManager.GetString("result"); }
         }
 
         /// <summary>
@@ -43,7 +40,7 @@ namespace WPF.Properties
         /// </summary>
         internal static string changepw
         {
-            get { return ResourceManager.GetString("changepw", Culture); }
+            get { return ResourceManager.GetString("changepw"); }
         }
     }
 }
