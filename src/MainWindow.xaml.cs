@@ -29,12 +29,12 @@ namespace WPF
             GuiException.ProgramName = "HR Management";
 
             // Settings live under HKCU\Software\HR Management\1.0. CreateSubKey leaves an existing
-            // key as it is, and each level is reopened writable.
-            _registryKey = Registry.CurrentUser.OpenSubKey("Software", true);
-            _registryKey.CreateSubKey("HR Management");
-            _registryKey = _registryKey.OpenSubKey("HR Management", true);
-            _registryKey.CreateSubKey("1.0");
-            _registryKey = _registryKey.OpenSubKey("1.0", true);
+            // key as it is and opens it writable; the keys above 1.0 are closed once it is open.
+            using (var softwareKey = Registry.CurrentUser.OpenSubKey("Software", true))
+            using (var productKey = softwareKey.CreateSubKey("HR Management"))
+            {
+                _registryKey = productKey.CreateSubKey("1.0");
+            }
             StaticObj.MainWindow = this;
 
             // InitializeComponent creates the view model from XAML, so this must come after it.

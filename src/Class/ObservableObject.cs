@@ -45,7 +45,7 @@ namespace WPF.Class
     [field: NonSerialized]
     public event PropertyChangedEventHandler PropertyChanged;
 
-    [Conditional("debug")]
+    [Conditional("DEBUG")]
     [DebuggerStepThrough]
     public void VerifyPropertyName(string _propertyName)
     {

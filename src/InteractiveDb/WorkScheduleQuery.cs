@@ -52,7 +52,7 @@ namespace WPF.InteractiveDb
 
         public int Update(int _employeeID, bool _isWorking, int _dayOfWeek)
         {
-            string _sql = string.Format("update work_schedule set IsWorking = '{0}' where EmployeeID = {1} and DayOfWeek = {2};",
+            string _sql = string.Format("update work_schedule set IsWorking = {0} where EmployeeID = {1} and DayOfWeek = {2};",
                                         _isWorking, _employeeID, _dayOfWeek);
             return App.ConnectDB.ExecuteNonQuery(_sql);
         }

@@ -130,12 +130,14 @@ namespace WPF.ViewModel
         private string ResultRequest(HttpListenerRequest request)
         {
             var postResult = GetRequestPostData(request);
+            if (string.IsNullOrEmpty(postResult))
+                return CheckRequest(request);
             var split = postResult.Split('&');
             var username = HttpUtility.UrlDecode(split[0].Substring(split[0].IndexOf('=') + 1));
             var password = WebUtility.UrlDecode(split[1].Substring(split[1].IndexOf('=') + 1));
             var checkResult = split[2];
 
-            var result = StaticObj.Result.CheckIn;
+            var result = StaticObj.Result.Incorrect;
             if (checkResult != "check_out=1")
             {
                 var checkData = EQuery.SignIn(username.ToLower(), StaticObj.MD5Hash(password));
@@ -172,7 +174,6 @@ namespace WPF.ViewModel
             }
             else
             {
-                result = StaticObj.Result.CheckOut;
                 var checkData = EQuery.SignIn(username.ToLower(), StaticObj.MD5Hash(password));
                 if (checkData == null)
                     result = StaticObj.Result.Incorrect;
@@ -204,23 +205,23 @@ namespace WPF.ViewModel
             switch (result)
             {
                 case StaticObj.Result.CheckIn:
-                    contentTextResult = contentTextResult.Replace("<span id='message'></span>", string.Format("<span id='message'>{0}</ span >", Application.Current.Resources["check_in_successful"]));
+                    contentTextResult = contentTextResult.Replace("<span id='message'></span>", string.Format("<span id='message'>{0}</span>", Application.Current.Resources["check_in_successful"]));
                     break;
 
                 case StaticObj.Result.CheckedIn:
-                    contentTextResult = contentTextResult.Replace("<span id='message'></span>", string.Format("<span id='message'>{0}</ span >", Application.Current.Resources["you_have_checked_in_please_check_out"]));
+                    contentTextResult = contentTextResult.Replace("<span id='message'></span>", string.Format("<span id='message'>{0}</span>", Application.Current.Resources["you_have_checked_in_please_check_out"]));
                     break;
 
                 case StaticObj.Result.CheckOut:
-                    contentTextResult = contentTextResult.Replace("<span id='message'></span>", string.Format("<span id='message'>{0}</ span >", Application.Current.Resources["check_out_successful"]));
+                    contentTextResult = contentTextResult.Replace("<span id='message'></span>", string.Format("<span id='message'>{0}</span>", Application.Current.Resources["check_out_successful"]));
                     break;
 
                 case StaticObj.Result.CheckedOut:
-                    contentTextResult = contentTextResult.Replace("<span id='message'></span>", string.Format("<span id='message'>{0}</ span >", Application.Current.Resources["you_have_checked_out_please_check_in"]));
+                    contentTextResult = contentTextResult.Replace("<span id='message'></span>", string.Format("<span id='message'>{0}</span>", Application.Current.Resources["you_have_checked_out_please_check_in"]));
                     break;
 
                 case StaticObj.Result.Incorrect:
-                    contentTextResult = contentTextResult.Replace("<span id='message'></span>", string.Format("<span id='message'>{0}</ span >", Application.Current.Resources["username_or_password_is_incorrect"]));
+                    contentTextResult = contentTextResult.Replace("<span id='message'></span>", string.Format("<span id='message'>{0}</span>", Application.Current.Resources["username_or_password_is_incorrect"]));
                     break;
             }
             return contentTextResult;

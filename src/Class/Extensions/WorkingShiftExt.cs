@@ -32,7 +32,7 @@ namespace WPF.Class.Extensions
         var _ws1 = ws.CloseHours * 60.0 + ws.CloseMinutes;
 
         // A shift opening and closing at 0:00 counts as unset and never conflicts.
-        if (_ws0 <= 0.0 && _ws1 <= 0.0) continue;
+        if ((_ws0 <= 0.0 && _ws1 <= 0.0) || (_open <= 0.0 && _close <= 0.0)) continue;
 
         if (_open >= _ws0 && _open <= _ws1)
           return true;
