@@ -14,15 +14,13 @@ namespace WPF.Class
     /// </summary>
     public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
     {
-      var value0 = (double)values[0];
-      var value1 = (double)values[1];
-      var minutes = value1 - value0;
+      var startMinute = (double)values[0];
+      var endMinute = (double)values[1];
+      var minutes = endMinute - startMinute;
       var percent = minutes * 100 / totalMinutes;
 
       var totalwidth = (double)values[2];
-      var returnval = (percent * totalwidth) / 100;
-
-      return returnval;
+      return (percent * totalwidth) / 100;
     }
 
     public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
