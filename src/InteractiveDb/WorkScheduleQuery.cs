@@ -57,10 +57,10 @@ namespace WPF.InteractiveDb
             return App.ConnectDB.ExecuteNonQuery(_sql);
         }
 
-        public int Delete(int _employeeID, int _weekDay, int _shift)
+        public int Delete(int _employeeID, int _dayOfWeek, int _shift)
         {
             string _sql = string.Format("delete from work_schedule where EmployeeID = {0} and DayOfWeek = {1} and Shift = {2};",
-                                        _employeeID, _weekDay, _shift);
+                                        _employeeID, _dayOfWeek, _shift);
             return App.ConnectDB.ExecuteNonQuery(_sql);
         }
 
@@ -70,10 +70,10 @@ namespace WPF.InteractiveDb
             return App.ConnectDB.ExecuteNonQuery(_sql);
         }
 
-        public bool IsExist(int _employeeID, int _weekDay, int _shift)
+        public bool IsExist(int _employeeID, int _dayOfWeek, int _shift)
         {
             string _sql = string.Format("select count(EmployeeID) from work_schedule where EmployeeID = {0} and DayOfWeek = {1} and Shift = {2};",
-                                        _employeeID, _weekDay, _shift);
+                                        _employeeID, _dayOfWeek, _shift);
             string _count = App.ConnectDB.GetOnlyOne(_sql);
             if (Convert.ToInt32(_count) > 0)
                 return true;

@@ -37,11 +37,11 @@ namespace WPF.ViewModel
                 {
                     // The parameter "email" opens a mail link to the support address; any other
                     // value, null included, opens the site.
-                    _sendUsCmd = new RelayCommand<string>((_uid) =>
+                    _sendUsCmd = new RelayCommand<string>((_link) =>
                     {
                         // This reads StaticObj when run, not the properties above, so setting
                         // EmailSupport or SiteName never changes the target.
-                        string target = _uid != "email" ? (StaticObj.SiteName ?? "") : "mailto: " + StaticObj.EmailSupport;
+                        string target = _link != "email" ? (StaticObj.SiteName ?? "") : "mailto: " + StaticObj.EmailSupport;
                         System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(target) { UseShellExecute = true });
                     });
                 }

@@ -90,10 +90,10 @@ namespace WPF.ViewModel
                         p => true,
                         p =>
                         {
-                            var mssResult = MessageBox.Show(Application.Current.Resources["are_you_sure_you_want_to_delete_this_item"].ToString(),
-                                                            Application.Current.Resources["confirm"].ToString(),
-                                                            MessageBoxButton.YesNo);
-                            if (mssResult == MessageBoxResult.Yes && WtQuery.Delete(p.WageTypeID) == 1)
+                            var msgBoxResult = MessageBox.Show(Application.Current.Resources["are_you_sure_you_want_to_delete_this_item"].ToString(),
+                                                               Application.Current.Resources["confirm"].ToString(),
+                                                               MessageBoxButton.YesNo);
+                            if (msgBoxResult == MessageBoxResult.Yes && WtQuery.Delete(p.WageTypeID) == 1)
                             {
                                 WageTypes.Remove(p);
                             }
@@ -168,7 +168,7 @@ namespace WPF.ViewModel
             {
                 if (_AddCommand == null)
                 {
-                    _AddCommand = new RelayCommand(CanAddStExecute, AddStExecute);
+                    _AddCommand = new RelayCommand(CanAddWtExecute, AddWtExecute);
                 }
                 return _AddCommand;
             }
@@ -279,7 +279,7 @@ namespace WPF.ViewModel
             }
         }
 
-        private void AddStExecute()
+        private void AddWtExecute()
         {
             WtAdd.Msg = WtAdd["WageTypeName"];
             if (WtAdd.Msg != null)
@@ -302,9 +302,9 @@ namespace WPF.ViewModel
             }
         }
 
-        private bool CanAddStExecute()
+        private bool CanAddWtExecute()
         {
-            return WtAdd != null ? true : false;
+            return WtAdd != null;
         }
 
         private void EditViewExecute(WageType _wageType)

@@ -109,14 +109,14 @@ namespace WPF.ViewModel
                     }
                 }
             }
-            var contentTextChaPass = System.IO.File.ReadAllText(StaticObj.CurrentPath + "/" + StaticObj.WebServerPath + "/changepw.html");
-            contentTextChaPass = contentTextChaPass.Replace("check_navigation", string.Format("http://{0}:{1}/changepw", StaticObj.LocalIp, StaticObj.Port));
-            contentTextChaPass = contentTextChaPass.Replace("index_navigation", string.Format("http://{0}:{1}", StaticObj.LocalIp, StaticObj.Port));
+            var contentTextChangePw = File.ReadAllText(StaticObj.CurrentPath + "/" + StaticObj.WebServerPath + "/changepw.html");
+            contentTextChangePw = contentTextChangePw.Replace("check_navigation", string.Format("http://{0}:{1}/changepw", StaticObj.LocalIp, StaticObj.Port));
+            contentTextChangePw = contentTextChangePw.Replace("index_navigation", string.Format("http://{0}:{1}", StaticObj.LocalIp, StaticObj.Port));
             if (!string.IsNullOrEmpty(strMessage))
             {
-                contentTextChaPass = contentTextChaPass.Replace("<span id='message'></span>", "<div id='message' style='color: " + strColor + "; font-size:13px; font-style:italic; margin-bottom: 15px'>" + strMessage + "</div>");
+                contentTextChangePw = contentTextChangePw.Replace("<span id='message'></span>", "<div id='message' style='color: " + strColor + "; font-size:13px; font-style:italic; margin-bottom: 15px'>" + strMessage + "</div>");
             }
-            return contentTextChaPass;
+            return contentTextChangePw;
         }
 
         private string CheckRequest(HttpListenerRequest request)

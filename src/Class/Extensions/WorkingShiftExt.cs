@@ -28,17 +28,17 @@ namespace WPF.Class.Extensions
 
         var _open = _wsh.OpenHours * 60.0 + _wsh.OpenMinutes;
         var _close = _wsh.CloseHours * 60.0 + _wsh.CloseMinutes;
-        var _ws0 = ws.OpenHours * 60.0 + ws.OpenMinutes;
-        var _ws1 = ws.CloseHours * 60.0 + ws.CloseMinutes;
+        var _wsOpen = ws.OpenHours * 60.0 + ws.OpenMinutes;
+        var _wsClose = ws.CloseHours * 60.0 + ws.CloseMinutes;
 
         // A shift opening and closing at 0:00 counts as unset and never conflicts.
-        if ((_ws0 <= 0.0 && _ws1 <= 0.0) || (_open <= 0.0 && _close <= 0.0)) continue;
+        if ((_wsOpen <= 0.0 && _wsClose <= 0.0) || (_open <= 0.0 && _close <= 0.0)) continue;
 
-        if (_open >= _ws0 && _open <= _ws1)
+        if (_open >= _wsOpen && _open <= _wsClose)
           return true;
-        if (_close >= _ws0 && _close <= _ws1)
+        if (_close >= _wsOpen && _close <= _wsClose)
           return true;
-        if (_open <= _ws0 && _close >= _ws1)
+        if (_open <= _wsOpen && _close >= _wsClose)
           return true;
       }
       return false;
