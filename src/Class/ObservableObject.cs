@@ -35,8 +35,7 @@ namespace WPF.Class
 
     protected void RaisePropertyChanged<T>(Expression<Func<T>> _propertyExpression)
     {
-      var __propertyName = PropertySupport.ExtractPropertyName(_propertyExpression);
-      RaisePropertyChanged(__propertyName);
+      RaisePropertyChanged(PropertySupport.ExtractPropertyName(_propertyExpression));
     }
 
     /// <summary>

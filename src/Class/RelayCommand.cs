@@ -75,8 +75,7 @@ namespace WPF.Class
       {
         // The parameter is cast to T, so a null with a value-type T or a mismatched type throws
         // here.
-        var __tParam = (T)_parameter;
-        return canExecuteMethod(__tParam);
+        return canExecuteMethod((T)_parameter);
       }
 
       // The constructor rejects a null action, so without a predicate this returns true.

@@ -10,15 +10,13 @@ namespace WPF.Class.Extensions
     public static double ToTimestamp1970(this DateTime _dateTime)
     {
       var jan11970 = new DateTime(1970, 1, 1, 0, 0, 0, 0, DateTimeKind.Local);
-      var timestamp = _dateTime.Subtract(jan11970).TotalSeconds;
-      return timestamp;
+      return _dateTime.Subtract(jan11970).TotalSeconds;
     }
 
     public static DateTime ToDateTime1970(this double _timestamp)
     {
       var dt = new DateTime(1970, 1, 1, 0, 0, 0, 0, DateTimeKind.Local);
-      dt = dt.AddSeconds(_timestamp);
-      return dt.ToLocalTime();
+      return dt.AddSeconds(_timestamp).ToLocalTime();
     }
   }
 }
