@@ -164,17 +164,15 @@ namespace WPF.Class
                 BitmapImage bmpImage = new BitmapImage();
                 using (var stream = File.OpenRead(_path))
                 {
-                    var temp = new BitmapImage();
-                    temp.BeginInit();
-                    temp.CacheOption = BitmapCacheOption.OnLoad;
-                    temp.DecodePixelWidth = 100;
-                    temp.DecodePixelHeight = 100;
-                    temp.StreamSource = stream;
-                    temp.UriSource = new Uri(_path, UriKind.RelativeOrAbsolute);
-                    temp.EndInit();
-                    bmpImage = temp;
+                    bmpImage.BeginInit();
+                    bmpImage.CacheOption = BitmapCacheOption.OnLoad;
+                    bmpImage.DecodePixelWidth = 100;
+                    bmpImage.DecodePixelHeight = 100;
+                    bmpImage.StreamSource = stream;
+                    bmpImage.UriSource = new Uri(_path, UriKind.RelativeOrAbsolute);
+                    bmpImage.EndInit();
                     stream.Close();
-                    temp.Freeze();
+                    bmpImage.Freeze();
                 }
                 return bmpImage;
             }
